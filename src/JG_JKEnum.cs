@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using UnityEngine;
 
 
+public enum JKAudioClipId {
+    SE_02_Ok,
+    SE_04_GoBack
+}
+
 public enum JKAudioClipType {
     BGM,
     SE,
@@ -50,6 +55,18 @@ public interface JKDPICharacterGrowth {
 public interface JKDPCharacterForcase{
 	/// 有効な強化子IDリスト
 	System.Collections.Generic.List<int> forcaseIdList{get;}
+}
+
+public enum JKDrakoFace{
+    Normal = 1,
+    Happy
+}
+
+public enum JKDrakoMotion{
+    Idle = 1,
+    Walk,
+    Run,
+    Jump,
 }
 
 //--------------------------------------------------------------

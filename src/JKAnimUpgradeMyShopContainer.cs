@@ -85,8 +85,8 @@ public class JKAnimUpgradeMyShopContainer : JKMonoBehaviour
 
         }, isActiveRoadTest: true);
 
-        // Runs right after the loads are requested, so only renderers already under this object
-        // are sorted; buildings added later by the callbacks are not.
+        // Runs after both loads have called back, as GetBuildingPrefab does before it returns, so
+        // the buildings are sorted too.
         SetOrderInLayer();
 
     }

@@ -38,7 +38,7 @@ public class JKUIInquiryDialog : JKUIDialog {
       Hide();
     });
 
-    _inquiryButton.SetText("返金お問い合わせ");
+    _inquiryButton.SetText("お問い合わせ");
     _inquiryButton.SetAction((JKUIButton button) => {
       JKGameManager.main.audioClips.PlaySe(JKAudioClipId.SE_02_Ok);
       inquiryAction();

@@ -66,7 +66,7 @@ public class JKUITransferConfirmDialog : JKUIDialog {
     // Neither this path nor the back paths call Hide, so closing the dialog is left to the
     // supplied actions.
     _okButton.SetAction((JKUIButton button) => {
-      JKGameManager.main.audioClips.PlaySe(JKAudioClipId.SE_04_GoBack);
+      JKGameManager.main.audioClips.PlaySe(JKAudioClipId.SE_02_Ok);
       okAction();
     });
 

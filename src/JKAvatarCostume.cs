@@ -1,0 +1,4 @@
+public class JKAvatarCostume {
+	public enum Type {
+	}
+}

@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public class JKDataList<T> : List<T>, JKDataEnumerable<T>
+{
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives a drako's Animator: direction, motion and face are its integer parameters.
+/// </summary>
+public class JKDrakoController : JKMonoBehaviour
+{
+    public JKDrakoMotion drakoMotion
+    {
+        get { return (JKDrakoMotion)GetComponent<Animator>().GetInteger("motion"); }
+        set { GetComponent<Animator>().SetInteger("motion", (int)value); }
+    }
+
+    public JKDrakoFace drakoFace
+    {
+        get { return (JKDrakoFace)GetComponent<Animator>().GetInteger("face"); }
+        set { GetComponent<Animator>().SetInteger("face", (int)value); }
+    }
+
+    public void SetDirection(JKAvatarDirection direction)
+    {
+        GetComponent<Animator>().SetInteger("direction", (int)direction);
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>JKUILabel Class</summary>
+public class JKUILabel : UILabel {
+  public void SetText(string value) {
+    text = value;
+  }
+}

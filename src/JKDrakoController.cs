@@ -7,13 +7,11 @@ public class JKDrakoController : JKMonoBehaviour
 {
     public JKDrakoMotion drakoMotion
     {
-        get { return (JKDrakoMotion)GetComponent<Animator>().GetInteger("motion"); }
         set { GetComponent<Animator>().SetInteger("motion", (int)value); }
     }
 
     public JKDrakoFace drakoFace
     {
-        get { return (JKDrakoFace)GetComponent<Animator>().GetInteger("face"); }
         set { GetComponent<Animator>().SetInteger("face", (int)value); }
     }
 

@@ -38,7 +38,7 @@ namespace UnityEngine
 
     public class Component : Object
     {
-        GameObject _gameObject;
+        internal GameObject _gameObject;
 
         public GameObject gameObject { get { return _gameObject; } }
         public Transform transform { get { return _gameObject.transform; } }
@@ -99,7 +99,8 @@ namespace UnityEngine
         // Runs the component's Awake, as the engine does.
         public Component AddComponent(Type componentType)
         {
-            var component = ((Component)Activator.CreateInstance(componentType)).CloneFor(this);
+            var component = (Component)Activator.CreateInstance(componentType);
+            component._gameObject = this;
             components.Add(component);
             var awake = Host.Member<MethodInfo>(componentType, "Awake");
             if (awake != null)

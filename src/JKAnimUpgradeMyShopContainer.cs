@@ -103,7 +103,7 @@ public class JKAnimUpgradeMyShopContainer : JKMonoBehaviour
         }
 
 
-        var forwardRenders = _forwardContainer.gameObject.GetComponentsInChildren<SpriteRenderer>(true);
+        var forwardRenders = _forwardContainer.GetComponentsInChildren<SpriteRenderer>(true);
 
         foreach (var f in forwardRenders)
         {

@@ -82,7 +82,6 @@ namespace UnityEngine
             AddComponent<Transform>();
         }
 
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return GetComponent<Transform>(); } }
         public bool activeSelf { get { return _activeSelf; } }
 
